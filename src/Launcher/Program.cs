@@ -18,6 +18,11 @@ namespace Launcher
             Application.EnableVisualStyles();
             // Must run before any window is created, otherwise the call throws.
             Application.SetCompatibleTextRenderingDefault(false);
+            if (!IsAdministrator())
+            {
+                RestartAsAdministrator();
+                return;
+            }
             Application.Run(new MainForm());
         }
 

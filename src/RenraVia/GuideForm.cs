@@ -61,7 +61,7 @@ namespace RenraVia
             var communityText = StringTable.CachedString13() + errorText + StringTable.CachedString14();
             rtbCommunity.Text = communityText;
             
-            var btnCopyLog = new Button { Text = StringTable.CachedString15(), Size = new System.Drawing.Size(150, 30), Location = new System.Drawing.Point(10, 10) };
+            var btnCopyLog = new Button { Text = StringTable.CachedString15(), Dock = DockStyle.Top, Size = new System.Drawing.Size(150, 30), Location = new System.Drawing.Point(10, 10) };
             btnCopyLog.Click += BtnCopyLog_Click;
             
             var pnlTop = new Panel { Dock = DockStyle.Fill };
