@@ -75,7 +75,7 @@ namespace RenraVia.Tests
 
     public class ManualGuideFormTests
     {
-        const string PromptFilePath = "/tmp/guide/AppPrompt.txt";
+        const string PromptFilePath = "guide/AppPrompt.txt";
 
         [Fact]
         public void TabsShowFileNamePathAndSoftwareName()

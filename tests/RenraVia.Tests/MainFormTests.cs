@@ -21,7 +21,7 @@ namespace RenraVia.Tests
             }, null, 3))
             {
                 form.Show();
-                Ui.All<TextBox>(form).Single().Text = "/no/such/program";
+                Ui.All<TextBox>(form).Single().Text = "no-such-program";
                 Ui.Click(form, StringTable.CachedString22());
             }
             Assert.Equal(2, messages.Count);
@@ -42,7 +42,7 @@ namespace RenraVia.Tests
             }))
             {
                 form.Show();
-                Ui.All<TextBox>(form).Single().Text = "/opt/RenraViaTestApp.exe";
+                Ui.All<TextBox>(form).Single().Text = "tools/RenraViaTestApp.exe";
                 Ui.Click(form, StringTable.CachedString23());
             }
             Assert.Equal(StringTable.CachedString25() + "RenraViaTestApp", File.ReadAllText(promptFilePath));
