@@ -55,6 +55,8 @@ namespace RenraVia.Tests
                 var tabs = Ui.All<TabControl>(form).Single().TabPages.Cast<TabPage>().ToList();
                 Assert.Equal(3, tabs.Count);
                 Assert.Contains("error text", Ui.All<RichTextBox>(tabs[0]).Single().Text);
+                var copyLog = Ui.All<Button>(tabs[0]).Single();
+                Assert.False(copyLog.Bounds.IntersectsWith(Ui.All<RichTextBox>(tabs[0]).Single().Bounds));
                 Ui.Click(form, StringTable.CachedString15());
                 Assert.Equal("error text", Clipboard.GetText());
             }
