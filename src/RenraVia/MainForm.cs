@@ -22,7 +22,7 @@ namespace RenraVia
 
         private void InitializeComponent()
         {
-            this.Text = StringTable.CachedString21();
+            Text = StringTable.CachedString21();
             Size = new Size(500, 130);
             StartPosition = FormStartPosition.CenterScreen;
 
