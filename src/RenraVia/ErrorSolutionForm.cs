@@ -14,7 +14,6 @@ namespace RenraVia
         /// </summary>
         public ErrorSolutionForm(string errorMessage, string errorDetails)
         {
-            var errorText = errorDetails;
             Text = StringTable.CachedString0();
             Size = new Size(650, 500);
             StartPosition = FormStartPosition.CenterScreen;
@@ -29,8 +28,7 @@ namespace RenraVia
             var tb错误 = new TextBox { Text = errorMessage, Multiline = true, Width = 600, Height = 60, ScrollBars = ScrollBars.Vertical, ReadOnly = true, BackColor = Color.LightYellow };
             var lbl步骤 = new Label { Text = StringTable.CachedString3(), Dock = DockStyle.Fill, Font = new Font(StringTable.CachedString2(), 9, FontStyle.Bold) };
             var rtb = new RichTextBox { Dock = DockStyle.Fill, ReadOnly = true };
-            var stepText = StringTable.CachedString4() + errorText + StringTable.CachedString5();
-            rtb.Text = stepText;
+            rtb.Text = StringTable.CachedString4() + errorDetails + StringTable.CachedString5();
             var buttonPanel = new Panel { Height = 40, Dock = DockStyle.Bottom };
             // DialogResult.Retry closes the form when it is shown modally, and the caller reads it
             // as a retry request.
@@ -39,7 +37,7 @@ namespace RenraVia
             var btn帮助 = new Button { Text = StringTable.CachedString7(), Size = new Size(100, 30), Location = new Point(280, 5) };
             btn帮助.Click += (sender, e) => {
                 // The help window is modal and is disposed as soon as it closes.
-                using (var helpForm = new GuideForm(errorText))
+                using (var helpForm = new GuideForm(errorDetails))
                 {
                     helpForm.ShowDialog();
                 }
