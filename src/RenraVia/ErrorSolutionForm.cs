@@ -24,28 +24,28 @@ namespace RenraVia
             tableLayout.RowStyles.Add(new RowStyle(SizeType.AutoSize));
             tableLayout.RowStyles.Add(new RowStyle(SizeType.AutoSize));
             
-            var lbl错误 = new Label { Text = StringTable.CachedString1(), Dock = DockStyle.Fill, Font = new Font(StringTable.CachedString2(), 9, FontStyle.Bold) };
-            var tb错误 = new TextBox { Text = errorMessage, Multiline = true, Width = 600, Height = 60, ScrollBars = ScrollBars.Vertical, ReadOnly = true, BackColor = Color.LightYellow };
-            var lbl步骤 = new Label { Text = StringTable.CachedString3(), Dock = DockStyle.Fill, Font = new Font(StringTable.CachedString2(), 9, FontStyle.Bold) };
+            var lblError = new Label { Text = StringTable.CachedString1(), Dock = DockStyle.Fill, Font = new Font(StringTable.CachedString2(), 9, FontStyle.Bold) };
+            var tbError = new TextBox { Text = errorMessage, Multiline = true, Width = 600, Height = 60, ScrollBars = ScrollBars.Vertical, ReadOnly = true, BackColor = Color.LightYellow };
+            var lblSteps = new Label { Text = StringTable.CachedString3(), Dock = DockStyle.Fill, Font = new Font(StringTable.CachedString2(), 9, FontStyle.Bold) };
             var rtb = new RichTextBox { Dock = DockStyle.Fill, ReadOnly = true };
             rtb.Text = StringTable.CachedString4() + errorDetails + StringTable.CachedString5();
             var buttonPanel = new Panel { Height = 40, Dock = DockStyle.Bottom };
             // DialogResult.Retry closes the form when it is shown modally, and the caller reads it
             // as a retry request.
-            var btn重试 = new Button { Text = StringTable.CachedString6(), DialogResult = DialogResult.Retry, Size = new Size(100, 30), Location = new Point(400, 5) };
+            var btnRetry = new Button { Text = StringTable.CachedString6(), DialogResult = DialogResult.Retry, Size = new Size(100, 30), Location = new Point(400, 5) };
             // This button has no DialogResult, so opening help leaves this form open.
-            var btn帮助 = new Button { Text = StringTable.CachedString7(), Size = new Size(100, 30), Location = new Point(280, 5) };
-            btn帮助.Click += (sender, e) => {
+            var btnHelp = new Button { Text = StringTable.CachedString7(), Size = new Size(100, 30), Location = new Point(280, 5) };
+            btnHelp.Click += (sender, e) => {
                 // The help window is modal and is disposed as soon as it closes.
                 using (var helpForm = new GuideForm(errorDetails))
                 {
                     helpForm.ShowDialog();
                 }
             };
-            buttonPanel.Controls.AddRange(new Control[] { btn重试, btn帮助 });
-            tableLayout.Controls.Add(lbl错误, 0, 0);
-            tableLayout.Controls.Add(tb错误, 0, 1);
-            tableLayout.Controls.Add(lbl步骤, 0, 2);
+            buttonPanel.Controls.AddRange(new Control[] { btnRetry, btnHelp });
+            tableLayout.Controls.Add(lblError, 0, 0);
+            tableLayout.Controls.Add(tbError, 0, 1);
+            tableLayout.Controls.Add(lblSteps, 0, 2);
             tableLayout.Controls.Add(rtb, 0, 3);
             // The fill layout is added before the bottom-docked panel so the panel keeps its strip
             // and the layout takes only the rest.
