@@ -28,14 +28,9 @@ namespace RenraVia
             
             var tabControl = new TabControl { Dock = DockStyle.Fill, Padding = new System.Drawing.Point(10, 5) };
             
-            var tab指南 = CreateCommunityTab();
-            tabControl.TabPages.Add(tab指南);
-            
-            var tabVC = CreateVCGuideTab();
-            tabControl.TabPages.Add(tabVC);
-            
-            var tab问题 = CreateIssueTab();
-            tabControl.TabPages.Add(tab问题);
+            tabControl.TabPages.Add(CreateCommunityTab());
+            tabControl.TabPages.Add(CreateVCGuideTab());
+            tabControl.TabPages.Add(CreateIssueTab());
             
             var buttonPanel = new Panel { Dock = DockStyle.Bottom, Height = 50 };
             var okButton = new Button { Text = StringTable.CachedString10(), DialogResult = DialogResult.OK, Size = new System.Drawing.Size(100, 30), Location = new System.Drawing.Point(450, 10) };
@@ -58,8 +53,7 @@ namespace RenraVia
                 Margin = new Padding(10)
             };
             // A null errorText concatenates as empty text, so the tab still shows.
-            var communityText = StringTable.CachedString13() + errorText + StringTable.CachedString14();
-            rtbCommunity.Text = communityText;
+            rtbCommunity.Text = StringTable.CachedString13() + errorText + StringTable.CachedString14();
             
             var btnCopyLog = new Button { Text = StringTable.CachedString15(), Dock = DockStyle.Top, Size = new System.Drawing.Size(150, 30), Location = new System.Drawing.Point(10, 10) };
             btnCopyLog.Click += BtnCopyLog_Click;
@@ -82,10 +76,9 @@ namespace RenraVia
                 Dock = DockStyle.Fill,
                 ReadOnly = true
             };
-            var vcText = StringTable.CachedString17();
             // Every occurrence of the placeholder is replaced with the error text. A null
             // errorText removes the placeholder instead.
-            rtbVC.Text = vcText.Replace(StringTable.CachedString18(), errorText);
+            rtbVC.Text = StringTable.CachedString17().Replace(StringTable.CachedString18(), errorText);
             
             tab.Controls.Add(rtbVC);
             
@@ -101,8 +94,7 @@ namespace RenraVia
                 Dock = DockStyle.Fill,
                 ReadOnly = true
             };
-            var issueText = StringTable.CachedString20();
-            rtbIssue.Text = issueText;
+            rtbIssue.Text = StringTable.CachedString20();
             
             tab.Controls.Add(rtbIssue);
             
@@ -117,7 +109,7 @@ namespace RenraVia
             // Clipboard.SetText throws on null or empty text, so nothing is copied in that case.
             if (!string.IsNullOrEmpty(errorText))
             {
-                System.Windows.Forms.Clipboard.SetText(errorText);
+                Clipboard.SetText(errorText);
             }
         }
 
