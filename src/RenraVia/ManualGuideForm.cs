@@ -95,7 +95,7 @@ namespace RenraVia
         /// The steps tab shows only the file name mid-text and the full path at the end, so the
         /// user can find the file either way.
         /// </summary>
-        private Control CreateStepsContent(string path, string sw)
+        private Control CreateStepsContent(string path, string softwareName)
         {
             RichTextBox box = new RichTextBox
             {
@@ -130,7 +130,7 @@ namespace RenraVia
         /// The instruction tab places the full path and the software name into the text meant for
         /// the assistant, so both come from the constructor.
         /// </summary>
-        private Control CreateAiInstructionContent(string path, string sw)
+        private Control CreateAiInstructionContent(string path, string softwareName)
         {
             RichTextBox box = new RichTextBox
             {
@@ -149,7 +149,7 @@ namespace RenraVia
             s.AppendLine(StringTable.CachedString148());
             s.AppendLine(StringTable.CachedString149() + path);
             s.AppendLine(StringTable.CachedString150());
-            s.AppendLine(StringTable.CachedString151() + sw);
+            s.AppendLine(StringTable.CachedString151() + softwareName);
             s.AppendLine(StringTable.CachedString152());
             s.AppendLine();
             s.AppendLine(StringTable.CachedString153());
@@ -158,10 +158,10 @@ namespace RenraVia
         }
 
         /// <summary>
-        /// The tips tab never uses path or sw; the parameters keep its signature the same as the
-        /// other two builders.
+        /// The tips tab never uses path or softwareName; the parameters keep its signature the
+        /// same as the other two builders.
         /// </summary>
-        private Control CreateTipsContent(string path, string sw)
+        private Control CreateTipsContent(string path, string softwareName)
         {
             RichTextBox box = new RichTextBox
             {
