@@ -12,7 +12,6 @@ namespace RenraVia
     /// </summary>
     public class MainForm : Form
     {
-        private System.ComponentModel.IContainer components;
         private TextBox programTextBox;
 
         public MainForm()
@@ -72,15 +71,6 @@ namespace RenraVia
             {
                 guideForm.ShowDialog(this);
             }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -12,7 +13,7 @@ namespace RenraVia.Tests
         [Fact]
         public void FailedStartShowsErrorDialogAndRetryStartsAgain()
         {
-            var messages = new System.Collections.Generic.List<string>();
+            var messages = new List<string>();
             using (var form = new MainForm())
             using (Ui.Answer<ErrorSolutionForm>(f =>
             {
